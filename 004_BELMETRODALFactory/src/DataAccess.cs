@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using BELMETRO.IDAL;
+using BELMETRO.Common;
 
 namespace BELMETRO.DALFactory
 {

@@ -1,7 +1,8 @@
+using System;
 using System.Web;
 using System.Web.Caching;
 
-namespace BELMETRO.DALFactory
+namespace BELMETRO.Common
 {
 	/// <summary>
 	/// DataCache 的摘要说明。
@@ -31,6 +32,15 @@ namespace BELMETRO.DALFactory
 			// Insert with no dependency or expiration replaces any existing entry under the same
 			// key and leaves removal to the cache's own memory pressure handling.
 			objCache.Insert(CacheKey, objObject);
+		}
+
+		/// <summary>
+		/// 写到Cache缓存（绝对过期时间和相对过期时间）
+		/// </summary>
+		public static void SetCache(string CacheKey, object objObject, DateTime absoluteExpiration, TimeSpan slidingExpiration)
+		{
+			System.Web.Caching.Cache objCache = HttpRuntime.Cache;
+			objCache.Insert(CacheKey, objObject, null, absoluteExpiration, slidingExpiration);
 		}
 	
 		#endregion

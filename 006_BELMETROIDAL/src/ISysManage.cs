@@ -1,0 +1,9 @@
+namespace BELMETRO.IDAL
+{
+    /// <summary>
+    /// 接口层SysManage
+    /// </summary>
+    public interface ISysManage
+    {
+    }
+}
