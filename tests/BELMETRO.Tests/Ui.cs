@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataReportBrowse;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace BELMETRO.Tests
+{
+    /// <summary>
+    /// Drives the program's forms as a user would: menu clicks, and answers to the modal windows
+    /// they open. Needs a display (xvfb-run).
+    /// </summary>
+    internal static class Ui
+    {
+        public static MainForm ShowMainForm()
+        {
+            MainForm form = new MainForm();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        public static T Get<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        public static void Click(object owner, string menuItem)
+        {
+            Get<ToolStripMenuItem>(owner, menuItem).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Runs answer on the first open form that matches, once, while a modal loop runs; then
+        /// closes that form unless answer did.
+        /// </summary>
+        public static void OnModal(Func<Form, bool> match, Action<Form> answer)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
+                if (form == null) return;
+                timer.Stop();
+                timer.Dispose();
+                answer(form);
+                if (!form.IsDisposed && form.Visible) form.Close();
+            };
+            timer.Start();
+        }
+
+        /// <summary>Types path into the file dialog that opens next and presses its open button.</summary>
+        public static void AnswerFileDialog(string path)
+        {
+            OnModal(f => Controls(f).OfType<ComboBox>().Any(c => c.DropDownStyle == ComboBoxStyle.DropDown), f =>
+            {
+                Controls(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                ((Button)f.AcceptButton).PerformClick();
+            });
+        }
+
+        public static IEnumerable<Control> Controls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in Controls(child))
+                    yield return grandChild;
+            }
+        }
+
+        /// <summary>A folder of its own for each test, removed with it.</summary>
+        public static string TempFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "drb-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+    }
+}
