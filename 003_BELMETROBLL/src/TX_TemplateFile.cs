@@ -140,7 +140,7 @@ namespace BELMETRO.BLL
 
         public bool ExistsByName(string name)
         {
-            return dal.Exists(name);
+            return dal.ExistsByName(name);
         }
 
         public List<BELMETRO.Model.TX_TemplateFile> GetAllList(string templateId)

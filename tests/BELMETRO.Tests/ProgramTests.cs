@@ -39,18 +39,14 @@ namespace BELMETRO.Tests
         public void Help_HandsTheShippedDocumentToTheSystemOpener()
         {
             string folder = Ui.TempFolder();
-            string record = Path.Combine(folder, "opened.txt");
-            File.WriteAllText(Path.Combine(folder, "xdg-open"), "#!/bin/sh\nprintf '%s' \"$1\" > '" + record + "'\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(folder, "xdg-open")).WaitForExit();
             string path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
+            string record = Ui.FakeOpener(folder);
             try
             {
                 using (MainForm form = Ui.ShowMainForm())
                 {
                     Ui.Click(form, "MenuItem_TBHelp");
-                    for (int i = 0; i < 50 && !File.Exists(record); i++) Thread.Sleep(100);
-                    string opened = File.ReadAllText(record);
+                    string opened = Ui.WaitForFile(record);
                     Assert.Equal(Path.Combine(FileHelper.startupPath, "Help", "目录生成工具帮助说明.docx"), opened);
                     Assert.True(File.Exists(opened));
                 }

@@ -65,6 +65,36 @@ namespace BELMETRO.Tests
             });
         }
 
+        /// <summary>文件 → 打开数据库文件, answering the dialog with path.</summary>
+        public static void Open(MainForm form, string path)
+        {
+            AnswerFileDialog(path);
+            Click(form, "MenuItem_OpenFile");
+        }
+
+        /// <summary>Calls one of the form's own event handlers, as its control would.</summary>
+        public static void Raise(object owner, string handler, params object[] args)
+        {
+            owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+            Application.DoEvents();
+        }
+
+        /// <summary>A fake xdg-open on PATH that records the file it is handed; returns that record's path.</summary>
+        public static string FakeOpener(string folder)
+        {
+            string record = Path.Combine(folder, "opened.txt");
+            File.WriteAllText(Path.Combine(folder, "xdg-open"), "#!/bin/sh\nprintf '%s' \"$1\" > '" + record + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(folder, "xdg-open")).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", folder + ":" + Environment.GetEnvironmentVariable("PATH"));
+            return record;
+        }
+
+        public static string WaitForFile(string path)
+        {
+            for (int i = 0; i < 50 && !File.Exists(path); i++) System.Threading.Thread.Sleep(100);
+            return File.ReadAllText(path);
+        }
+
         public static IEnumerable<Control> Controls(Control parent)
         {
             foreach (Control child in parent.Controls)
