@@ -3,7 +3,8 @@
 // its own plain format: UTF-8 text, one row a line, cells split by tabs, sheets split by form
 // feeds. Cells are numbered from 1; GetCols and GetRows count the header column and row 0 too.
 // Colours are Win32 COLORREF values. Login is the control's licence registration and always
-// refuses. There is no printer here, so a printed sheet goes to a print preview window.
+// refuses. A printed sheet goes to a print preview window; Mono's printing needs a printer
+// to be installed (CUPS with its PDF printer serves, see the README).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -136,8 +137,18 @@ namespace AxCELL50Lib
             using (PrintPreviewDialog preview = new PrintPreviewDialog())
             {
                 document.DefaultPageSettings = (PageSettings)pageSettings.Clone();
-                document.PrintPage += (s, e) => DrawSheet(e.Graphics, sheet, e.MarginBounds.Location);
+                document.PrintPage += (s, e) =>
+                {
+                    // Mono keeps a landscape page upright: turn the drawing, as a printer does.
+                    if (e.PageSettings.Landscape && e.PageBounds.Height > e.PageBounds.Width)
+                    {
+                        e.Graphics.TranslateTransform(e.PageBounds.Width, 0);
+                        e.Graphics.RotateTransform(90);
+                    }
+                    DrawSheet(e.Graphics, sheet, new Point(e.PageSettings.Margins.Left, e.PageSettings.Margins.Top));
+                };
                 preview.Document = document;
+                preview.ClientSize = new Size(800, 700);
                 preview.ShowDialog();
             }
             return 1;

@@ -37,10 +37,11 @@ namespace BELMETRO.Tests
         }
 
         /// <summary>
-        /// Runs answer on the first open form that matches, once, while a modal loop runs; then
-        /// closes that form unless answer did.
+        /// Runs answer on the first open form that matches while a modal loop runs, then closes
+        /// that form unless answer did. With repeat it goes on with every such form until the
+        /// returned timer is disposed.
         /// </summary>
-        public static void OnModal(Func<Form, bool> match, Action<Form> answer)
+        public static Timer OnModal(Func<Form, bool> match, Action<Form> answer, bool repeat = false)
         {
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -48,11 +49,32 @@ namespace BELMETRO.Tests
                 Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
                 if (form == null) return;
                 timer.Stop();
-                timer.Dispose();
                 answer(form);
                 if (!form.IsDisposed && form.Visible) form.Close();
+                if (repeat) timer.Start(); else timer.Dispose();
             };
             timer.Start();
+            return timer;
+        }
+
+        /// <summary>Pumps messages until done says so, for work that another thread hands back.</summary>
+        public static void PumpUntil(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>The first page that an open print preview window shows, rendered again.</summary>
+        public static System.Drawing.Bitmap PreviewPage(Form preview)
+        {
+            System.Drawing.Printing.PrintDocument document = ((PrintPreviewDialog)preview).Document;
+            System.Drawing.Printing.PreviewPrintController controller = new System.Drawing.Printing.PreviewPrintController();
+            document.PrintController = controller;
+            document.Print();
+            return new System.Drawing.Bitmap(controller.GetPreviewPageInfo()[0].Image);
         }
 
         /// <summary>Types path into the file dialog that opens next and presses its open button.</summary>
