@@ -557,21 +557,15 @@ namespace BELMETRO.SQLiteDAL
         public bool Detach(string dbName)
         {
             StringBuilder strSql = new StringBuilder();
-            // Unlike Attach, this runs at once instead of being queued.
+            // Queued like Attach: the attachment lives only on the connection that runs the
+            // queued batch, which detaches it after the batch's transaction.
             strSql.Append(" DETACH DATABASE @dbName");
             SQLiteParameter[] parameters = {
 					new SQLiteParameter("@dbName",DbType.String)
                                           };
             parameters[0].Value = dbName;
-
-            if (DbHelperSQLiteForTemplate.ExecuteSql(strSql.ToString(), parameters) > 0)
-            {
-                return true;
-            }
-            else
-            {
-                return false;
-            }
+            hs.Add(strSql, parameters);
+            return true;
 
 
         }

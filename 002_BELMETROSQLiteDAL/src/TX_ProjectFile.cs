@@ -250,7 +250,7 @@ namespace BELMETRO.SQLiteDAL
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from TX_ProjectFile ");
 			strSql.Append(" where Guid in ("+inList + "); ");
-            strSql.Append("delete from ProjectFileContent ");
+            strSql.Append("delete from TX_ProjectFileContent ");
             strSql.Append(" where Guid in (" + inList + ") ");
 			int rows=DbHelperSQLiteForProject.ExecuteSql(strSql.ToString(), parameters.ToArray());
 			if (rows > 0)

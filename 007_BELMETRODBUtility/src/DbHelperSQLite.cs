@@ -1,7 +1,9 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
+using System.Text.RegularExpressions;
 
 namespace BELMETRO.DBUtility
 {
@@ -43,33 +45,40 @@ namespace BELMETRO.DBUtility
         }
 
         /// <summary>
-        /// 执行多条SQL语句（键为SQL文本，值为它的参数），实现数据库事务。ATTACH不能在事务中执行，
-        /// 所以它们先在同一连接上执行，其余语句按集合枚举的顺序在一个事务中执行。
+        /// 执行多条SQL语句（键为SQL文本，值为它的参数），实现数据库事务。ATTACH和DETACH不能在事务中
+        /// 执行：ATTACH在事务之前、DETACH在事务之后，在同一连接上执行；其余语句按集合枚举的顺序
+        /// 在一个事务中执行，任何一条失败则全部回滚。
         /// </summary>
         public static void ExecuteSqlTran(IDictionary SQLStringList)
         {
-            List<DictionaryEntry> inTransaction = new List<DictionaryEntry>();
+            List<DictionaryEntry> attach = new List<DictionaryEntry>(), detach = new List<DictionaryEntry>(), inTransaction = new List<DictionaryEntry>();
+            foreach (DictionaryEntry entry in SQLStringList)
+            {
+                string sql = entry.Key.ToString().TrimStart();
+                if (sql.StartsWith("ATTACH", StringComparison.OrdinalIgnoreCase)) attach.Add(entry);
+                else if (sql.StartsWith("DETACH", StringComparison.OrdinalIgnoreCase)) detach.Add(entry);
+                else inTransaction.Add(entry);
+            }
             using (SQLiteConnection connection = Open())
             {
-                foreach (DictionaryEntry entry in SQLStringList)
-                {
-                    if (entry.Key.ToString().TrimStart().StartsWith("ATTACH", System.StringComparison.OrdinalIgnoreCase))
-                        using (SQLiteCommand cmd = CreateCommand(connection, entry.Key.ToString(), (SQLiteParameter[])entry.Value))
-                            cmd.ExecuteNonQuery();
-                    else
-                        inTransaction.Add(entry);
-                }
+                Execute(connection, null, attach);
                 using (SQLiteTransaction trans = connection.BeginTransaction())
                 {
-                    foreach (DictionaryEntry entry in inTransaction)
-                        using (SQLiteCommand cmd = CreateCommand(connection, entry.Key.ToString(), (SQLiteParameter[])entry.Value))
-                        {
-                            cmd.Transaction = trans;
-                            cmd.ExecuteNonQuery();
-                        }
+                    Execute(connection, trans, inTransaction);
                     trans.Commit();
                 }
+                Execute(connection, null, detach);
             }
+        }
+
+        private static void Execute(SQLiteConnection connection, SQLiteTransaction trans, List<DictionaryEntry> statements)
+        {
+            foreach (DictionaryEntry entry in statements)
+                using (SQLiteCommand cmd = CreateCommand(connection, entry.Key.ToString(), (SQLiteParameter[])entry.Value))
+                {
+                    cmd.Transaction = trans;
+                    cmd.ExecuteNonQuery();
+                }
         }
 
         /// <summary>
@@ -81,7 +90,7 @@ namespace BELMETRO.DBUtility
             using (SQLiteCommand cmd = CreateCommand(connection, SQLString, cmdParms))
             {
                 object obj = cmd.ExecuteScalar();
-                return obj == null || obj == System.DBNull.Value ? null : obj;
+                return obj == null || obj == DBNull.Value ? null : obj;
             }
         }
 
@@ -112,9 +121,19 @@ namespace BELMETRO.DBUtility
         private static SQLiteCommand CreateCommand(SQLiteConnection connection, string cmdText, SQLiteParameter[] cmdParms)
         {
             SQLiteCommand cmd = new SQLiteCommand(cmdText, connection);
-            if (cmdParms != null)
-                foreach (SQLiteParameter parameter in cmdParms)
-                    cmd.Parameters.Add(parameter);
+            if (cmdParms == null) return cmd;
+            // Callers name parameters without regard to case (@DNA for @Dna in the text), as older
+            // System.Data.SQLite matched them; this one matches case, so take the text's spelling.
+            Dictionary<string, string> spelled = new Dictionary<string, string>();
+            foreach (Match name in Regex.Matches(cmdText, @"@\w+"))
+                spelled[name.Value.ToLowerInvariant()] = name.Value;
+            foreach (SQLiteParameter parameter in cmdParms)
+            {
+                string name;
+                if (spelled.TryGetValue(parameter.ParameterName.ToLowerInvariant(), out name))
+                    parameter.ParameterName = name;
+                cmd.Parameters.Add(parameter);
+            }
             return cmd;
         }
     }
@@ -139,7 +158,7 @@ namespace BELMETRO.DBUtility
                     for (int i = 0; i < TemplateTables.Length; i++)
                         cmd.Parameters.AddWithValue("@t" + i, TemplateTables[i]);
                     connection.Open();
-                    return System.Convert.ToInt32(cmd.ExecuteScalar()) == TemplateTables.Length;
+                    return Convert.ToInt32(cmd.ExecuteScalar()) == TemplateTables.Length;
                 }
             }
             catch (SQLiteException)

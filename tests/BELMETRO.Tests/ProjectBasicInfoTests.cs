@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.Linq;
+using BELMETRO.DBUtility;
+using BELMETRO.Model;
+using Xunit;
+
+namespace BELMETRO.Tests
+{
+    /// <summary>Job 15: project basic info through BLL.TX_ProjectBasicInfo.</summary>
+    public class ProjectBasicInfoTests
+    {
+        private readonly BLL.TX_ProjectBasicInfo bll = new BLL.TX_ProjectBasicInfo();
+
+        private static TX_ProjectBasicInfo Info(string guid, string parentId, string name, int type, int order, string dna = "", string project = "p1")
+        {
+            return new TX_ProjectBasicInfo { Guid = guid, ParentId = parentId, Name = name, BasicInfoType = type, OrderId = order, Dna = dna, ProjectFileId = project, Content = name + "内容", CreateDate = DateTime.Now, ModifyDate = DateTime.Now };
+        }
+
+        [Fact]
+        public void BasicInfo_AddUpdateFindAndDelete()
+        {
+            Db.Project();
+            Assert.True(bll.Add(Info("root", "0", "基本信息", 1, 0)));
+            bll.AddList(new List<TX_ProjectBasicInfo> { Info("n", "root", "工程名称", 1, 3, "p0101"), Info("a", "root", "工程地址", 1, 5, "p0105"), Info("x", "root", "别的项目", 1, 9, "", "p2") });
+
+            Assert.Equal("n", bll.GetModelByDNA("p0101", 1).Guid);
+            Assert.Null(bll.GetModelByDNA("p0101", 2));
+            Assert.Equal(9, bll.GetMaxOrder("root", 1));
+            Assert.Equal(new[] { "a", "n" }, bll.GetAllList(new TX_ProjectBasicInfo { Guid = "root" }, "p1").Select(i => i.Guid).OrderBy(g => g));
+
+            TX_ProjectBasicInfo n = bll.GetModel("n");
+            n.Content = "新内容";
+            Assert.True(bll.Update(n));
+            Assert.Equal("新内容", bll.GetModel("n").Content);
+
+            Assert.True(bll.DeleteList("'a'"));
+            Assert.True(bll.DeleteListByProject("p2"));
+            Assert.True(bll.DeleteListByParent("root"));
+            Assert.Empty(bll.GetModelList(""));
+        }
+
+        [Fact]
+        public void SchemaUpgrades_AddColumnsAndCopyTablesFromAnotherProject()
+        {
+            string source = Db.Project();
+            bll.AddList(new List<TX_ProjectBasicInfo> { Info("s3", "0337ff2e2745472a9958149e7febad23", "建设单位", 3, 7), Info("s5", "0", "其他", 5, 1) });
+            using (SQLiteConnection c = new SQLiteConnection("Data Source=" + source))
+            using (SQLiteCommand cmd = new SQLiteCommand("insert into TX_ProjectVER(VER) values ('2.0')", c)) { c.Open(); cmd.ExecuteNonQuery(); }
+
+            // An older project database: no FileData, OrderID or Dna, no version or extern table.
+            string old = Db.Create("ProjectDatabase.sql");
+            Db.Scalar(old, "drop table TX_ProjectVER; drop table TX_ProjectBasicInfoExtern; drop table TX_ProjectBasicInfo; drop table TX_ProjectFileDetail;" +
+                           "create table TX_ProjectBasicInfo(Guid,Name,BasicInfoType,ParentId,IsRoot,Content,CreateDate,ModifyDate,IsDeleted,BasicInfoId,ProjectFileId);" +
+                           "create table TX_ProjectFileDetail(Id integer primary key, ProjectFileGuid, BasicInfoGuid, Position, BasicInfoType)");
+            DbHelperSQLiteForProject.SetConnectionString("Data Source=" + old);
+
+            Assert.False(bll.ExistsTableVER("TX_ProjectVER"));
+            bll.UpdateColumn();
+            bll.CreateTableVER(source);
+            bll.CreateTableBasicInfoExtern(source);
+            bll.NewBasicInfo(source);
+            Assert.True(bll.ExistsTableVER("TX_ProjectVER"));
+            Assert.Equal("2.0", Db.Scalar(old, "select VER from TX_ProjectVER"));
+            Assert.Equal(new[] { "s3" }, bll.GetModelList("").Select(i => i.Guid));
+
+            bll.UpdateRootGuid("newroot");
+            bll.UpdateAllOrder();
+            bll.UpdateBasicType();
+            TX_ProjectBasicInfo moved = bll.GetModel("s3");
+            Assert.Equal("newroot", moved.ParentId);
+            Assert.Equal(1, moved.OrderId);
+            Assert.Equal(1, moved.BasicInfoType);
+        }
+    }
+}
