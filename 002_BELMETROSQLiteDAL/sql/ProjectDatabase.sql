@@ -66,3 +66,54 @@ CREATE TABLE TX_ProjectBasicInfoExtern (
 CREATE TABLE TX_ProjectVER (
     VER nvarchar(50)
 );
+CREATE TABLE TX_ProjectDetail (
+    ProjectGuidId nvarchar(50) PRIMARY KEY NOT NULL,
+    ProjectName nvarchar(500),
+    CreateDate datetime,
+    ModifyDate datetime,
+    IsEncrypt bit,
+    Comment nvarchar(500),
+    Password nvarchar(100),
+    FileCount int,
+    IsDeleted bit,
+    AppType int,
+    AreaId int,
+    ModuleId int,
+    FilePath nvarchar(500),
+    DKey nvarchar(100)
+);
+CREATE TABLE TX_ProjectType (
+    Id integer PRIMARY KEY AUTOINCREMENT,
+    Name nvarchar(100),
+    IsRecycled bit
+);
+CREATE TABLE TX_MainInfo (
+    Id integer PRIMARY KEY AUTOINCREMENT,
+    AppText nvarchar(200),
+    AppSkin nvarchar(100),
+    AppTextContent nvarchar(2000),
+    AutoBackupTime int,
+    IsTest bit,
+    IsAutoSaveFile bit,
+    IsAutoBackup bit,
+    IsShowWelcome bit,
+    AppType int,
+    IsShowCommunication bit,
+    IsNeedPassword bit,
+    IsAutoFill bit,
+    IsJianli bit,
+    IsCollect bit,
+    AppVersion nvarchar(50)
+);
+CREATE TABLE TX_FileIndex (
+    Id integer PRIMARY KEY AUTOINCREMENT,
+    IsTemplate int,
+    FileType int,
+    FileName nvarchar(500),
+    FileGuid nvarchar(50),
+    TemplateRootId nvarchar(50),
+    DBPath nvarchar(500),
+    CreateDate datetime,
+    ModifyDate datetime,
+    Comment nvarchar(500)
+);

@@ -75,15 +75,8 @@ namespace BELMETRO.SQLiteDAL
 		public bool DeleteList(string Guidlist)
 		{
 			List<SQLiteParameter> parameters = new List<SQLiteParameter>();
-			List<string> names = new List<string>();
-			foreach (string item in Guidlist.Split(','))
-			{
-				string id = item.Trim().Trim('\'', '"').Trim();
-				if (id.Length == 0) continue;
-				names.Add("@Guid" + parameters.Count);
-				parameters.Add(new SQLiteParameter(names[names.Count - 1], DbType.String) { Value = id });
-			}
-			return DbHelperSQLiteForTemplate.ExecuteSql("delete from TX_TemplateFile where Guid in (" + string.Join(",", names) + ")", parameters.ToArray()) > 0;
+			string names = Rows.InList(Guidlist, false, parameters);
+			return DbHelperSQLiteForTemplate.ExecuteSql("delete from TX_TemplateFile where Guid in (" + names + ")", parameters.ToArray()) > 0;
 		}
 
 		/// <summary>
@@ -92,7 +85,7 @@ namespace BELMETRO.SQLiteDAL
 		public BELMETRO.Model.TX_TemplateFile GetModel(string Guid)
 		{
 			SQLiteParameter[] parameters = { new SQLiteParameter("@Guid", DbType.String) { Value = Guid } };
-			return FirstModel(DbHelperSQLiteForTemplate.Query("select " + Columns + " from TX_TemplateFile where Guid=@Guid", parameters));
+			return Rows.First(DbHelperSQLiteForTemplate.Query("select " + Columns + " from TX_TemplateFile where Guid=@Guid", parameters), DataRowToModel);
 		}
 
 		/// <summary>
@@ -103,7 +96,7 @@ namespace BELMETRO.SQLiteDAL
 			SQLiteParameter[] parameters = {
 					new SQLiteParameter("@ParentId", DbType.String) { Value = file.ParentId },
 					new SQLiteParameter("@Name", DbType.String) { Value = file.Name } };
-			return FirstModel(DbHelperSQLiteForTemplate.Query("select " + Columns + " from TX_TemplateFile where ParentId=@ParentId and Name=@Name", parameters));
+			return Rows.First(DbHelperSQLiteForTemplate.Query("select " + Columns + " from TX_TemplateFile where ParentId=@ParentId and Name=@Name", parameters), DataRowToModel);
 		}
 
 		/// <summary>
@@ -112,13 +105,7 @@ namespace BELMETRO.SQLiteDAL
 		public BELMETRO.Model.TX_TemplateFile GetParentModel(string templateFileId)
 		{
 			SQLiteParameter[] parameters = { new SQLiteParameter("@templateFileId", DbType.String) { Value = templateFileId } };
-			return FirstModel(DbHelperSQLiteForTemplate.Query("select a." + Columns.Replace(",", ",a.") + " from TX_TemplateFile a join TX_TemplateFile b on a.Guid = b.ParentId and b.Guid=@templateFileId", parameters));
-		}
-
-		private BELMETRO.Model.TX_TemplateFile FirstModel(DataSet ds)
-		{
-			// Returns null when no row matches, not an empty model.
-			return ds.Tables[0].Rows.Count > 0 ? DataRowToModel(ds.Tables[0].Rows[0]) : null;
+			return Rows.First(DbHelperSQLiteForTemplate.Query("select a." + Columns.Replace(",", ",a.") + " from TX_TemplateFile a join TX_TemplateFile b on a.Guid = b.ParentId and b.Guid=@templateFileId", parameters), DataRowToModel);
 		}
 
 		/// <summary>
@@ -137,15 +124,15 @@ namespace BELMETRO.SQLiteDAL
 				model.Extensions = row["Extensions"].ToString();
 				model.BasicInfoId = row["BasicInfoId"].ToString();
 				if (row["Content"] != DBNull.Value) model.Content = (byte[])row["Content"];
-				if (row["FileTypeId"].ToString() != "") model.FileTypeId = int.Parse(row["FileTypeId"].ToString());
-				if (row["OrderId"].ToString() != "") model.OrderId = int.Parse(row["OrderId"].ToString());
-				if (row["FileSize"].ToString() != "") model.FileSize = int.Parse(row["FileSize"].ToString());
-				if (row["AreaId"].ToString() != "") model.AreaId = int.Parse(row["AreaId"].ToString());
-				if (row["ModuleId"].ToString() != "") model.ModuleId = int.Parse(row["ModuleId"].ToString());
-				if (row["CreateDate"].ToString() != "") model.CreateDate = DateTime.Parse(row["CreateDate"].ToString());
-				if (row["ModifyDate"].ToString() != "") model.ModifyDate = DateTime.Parse(row["ModifyDate"].ToString());
-				model.IsDeleted = row["IsDeleted"].ToString() == "1" || row["IsDeleted"].ToString().ToLower() == "true";
-				model.IsLeaf = row["IsLeaf"].ToString() == "1" || row["IsLeaf"].ToString().ToLower() == "true";
+				model.FileTypeId = Rows.Int(row, "FileTypeId");
+				model.OrderId = Rows.Int(row, "OrderId");
+				model.FileSize = Rows.Int(row, "FileSize");
+				model.AreaId = Rows.Int(row, "AreaId");
+				model.ModuleId = Rows.Int(row, "ModuleId");
+				model.CreateDate = Rows.Date(row, "CreateDate");
+				model.ModifyDate = Rows.Date(row, "ModifyDate");
+				model.IsDeleted = Rows.Flag(row, "IsDeleted");
+				model.IsLeaf = Rows.Flag(row, "IsLeaf");
 			}
 			return model;
 		}
@@ -155,12 +142,7 @@ namespace BELMETRO.SQLiteDAL
 		/// </summary>
 		public DataSet GetList(string strWhere)
 		{
-			string strSql = "select " + Columns + " FROM TX_TemplateFile ";
-			if (strWhere.Trim() != "")
-			{
-				strSql += " where " + strWhere;
-			}
-			return DbHelperSQLiteForTemplate.Query(strSql);
+			return DbHelperSQLiteForTemplate.Query(Rows.Where("select " + Columns + " FROM TX_TemplateFile ", strWhere));
 		}
 
 		/// <summary>
@@ -177,12 +159,7 @@ namespace BELMETRO.SQLiteDAL
 		/// </summary>
 		public int GetRecordCount(string strWhere)
 		{
-			string strSql = "select count(1) FROM TX_TemplateFile ";
-			if (strWhere.Trim() != "")
-			{
-				strSql += " where " + strWhere;
-			}
-			object obj = DbHelperSQLiteForTemplate.GetSingle(strSql);
+			object obj = DbHelperSQLiteForTemplate.GetSingle(Rows.Where("select count(1) FROM TX_TemplateFile ", strWhere));
 			return obj == null ? 0 : Convert.ToInt32(obj);
 		}
 
