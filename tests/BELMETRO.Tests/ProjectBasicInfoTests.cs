@@ -42,6 +42,21 @@ namespace BELMETRO.Tests
         }
 
         [Fact]
+        public void AddList_TakesRowsFromAnotherSource_WithFileDataAsHexText()
+        {
+            Db.Project();
+            System.Data.DataTable remote = new System.Data.DataTable();
+            foreach (string column in "Guid,Name,BasicInfoType,ParentId,IsRoot,Content,CreateDate,ModifyDate,IsDeleted,BasicInfoId,ProjectFileId,FileData,OrderId,Dna".Split(','))
+                remote.Columns.Add(column);
+            remote.Rows.Add("r1", "印章", "2", "0", "true", "", "2020-01-02", "2020-01-02", "0", "b1", "p1", "0aFF 10", "4", "p0408");
+            bll.AddList(remote);
+            TX_ProjectBasicInfo added = bll.GetModel("r1");
+            Assert.Equal(new byte[] { 0x0a, 0xff, 0x10 }, added.FileData);
+            Assert.True(added.IsRoot);
+            Assert.Equal(4, added.OrderId);
+        }
+
+        [Fact]
         public void SchemaUpgrades_AddColumnsAndCopyTablesFromAnotherProject()
         {
             string source = Db.Project();
