@@ -18,7 +18,7 @@ namespace BELMETRO.Common
         /// </summary>
         public static void CreateFile(byte[] bytes, string path)
         {
-            File.WriteAllBytes(path, bytes ?? new byte[0]);
+            File.WriteAllBytes(path, bytes);
         }
     }
 }
