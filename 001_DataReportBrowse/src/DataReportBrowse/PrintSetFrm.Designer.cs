@@ -44,9 +44,9 @@ namespace DataReportBrowse
             // 
             // btnPrint
             // 
-            this.btnPrint.Location = new System.Drawing.Point(190, 8);
+            this.btnPrint.Location = new System.Drawing.Point(190, 7);
             this.btnPrint.Name = "btnPrint";
-            this.btnPrint.Size = new System.Drawing.Size(75, 23);
+            this.btnPrint.Size = new System.Drawing.Size(75, 25);
             this.btnPrint.TabIndex = 0;
             this.btnPrint.Text = "打印";
             this.btnPrint.UseVisualStyleBackColor = true;
@@ -54,9 +54,9 @@ namespace DataReportBrowse
             // 
             // btnCancel
             // 
-            this.btnCancel.Location = new System.Drawing.Point(275, 8);
+            this.btnCancel.Location = new System.Drawing.Point(275, 7);
             this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new System.Drawing.Size(75, 23);
+            this.btnCancel.Size = new System.Drawing.Size(75, 25);
             this.btnCancel.TabIndex = 1;
             this.btnCancel.Text = "取消";
             this.btnCancel.UseVisualStyleBackColor = true;
