@@ -163,8 +163,9 @@ namespace AxCELL50Lib
         private void DrawSheet(Graphics g, int sheet, Point origin)
         {
             Sheet data = sheets[sheet];
-            for (int row = 1; row < GetRows(sheet); row++)
-                for (int col = 1; col < GetCols(sheet); col++)
+            int rows = GetRows(sheet), cols = GetCols(sheet);
+            for (int row = 1; row < rows; row++)
+                for (int col = 1; col < cols; col++)
                 {
                     Rectangle rect = new Rectangle(origin.X + (col - 1) * CellWidth, origin.Y + (row - 1) * CellHeight, CellWidth, CellHeight);
                     Point key = new Point(col, row);
