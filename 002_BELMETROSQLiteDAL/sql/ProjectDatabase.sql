@@ -57,6 +57,20 @@ CREATE TABLE TX_ProjectBasicInfo (
     OrderId int,
     Dna nvarchar(500)
 );
+-- 结构模型：TX_ProjectBasicInfo.CreateBasicInfoStruct 把一个结构（BasicInfoId）的行复制为项目的基本信息
+CREATE TABLE TX_BasicInfo (
+    Guid nvarchar(50) PRIMARY KEY NOT NULL,
+    Name nvarchar(500),
+    BasicInfoType int,
+    ParentId nvarchar(50),
+    IsRoot bit,
+    Content nvarchar(2000),
+    IsDeleted bit,
+    FileData blob,
+    OrderId int,
+    Dna nvarchar(500),
+    BasicInfoId nvarchar(50)
+);
 CREATE TABLE TX_ProjectBasicInfoExtern (
     Guid nvarchar(50) PRIMARY KEY NOT NULL,
     Name nvarchar(500),
@@ -64,7 +78,8 @@ CREATE TABLE TX_ProjectBasicInfoExtern (
     OrderID int
 );
 CREATE TABLE TX_ProjectVER (
-    VER nvarchar(50)
+    VER nvarchar(50),
+    DEV_VER nvarchar(50)
 );
 CREATE TABLE TX_ProjectDetail (
     ProjectGuidId nvarchar(50) PRIMARY KEY NOT NULL,

@@ -21,7 +21,7 @@ namespace BELMETRO.Tests
         [Fact]
         public void BasicInfo_AddUpdateFindAndDelete()
         {
-            Db.Project();
+            string path = Db.Project();
             Assert.True(bll.Add(Info("root", "0", "基本信息", 1, 0)));
             bll.AddList(new List<TX_ProjectBasicInfo> { Info("n", "root", "工程名称", 1, 3, "p0101"), Info("a", "root", "工程地址", 1, 5, "p0105"), Info("x", "root", "别的项目", 1, 9, "", "p2") });
 
@@ -39,6 +39,12 @@ namespace BELMETRO.Tests
             Assert.True(bll.DeleteListByProject("p2"));
             Assert.True(bll.DeleteListByParent("root"));
             Assert.Empty(bll.GetModelList(""));
+
+            // Structure s0's rows in the project database's TX_BasicInfo become the project's basic info.
+            Db.Scalar(path, "insert into TX_BasicInfo(Guid,Name,BasicInfoType,ParentId,Dna,BasicInfoId) values " +
+                            "('b1','工程名称',1,'0','p0101','s0'),('b2','工程地址',1,'0','p0102','s0'),('b3','其他',1,'0','x','s1')");
+            Assert.Equal(2, bll.CreateBasicInfoStruct(Db.ProjectFile("f1", "#&0", "工程", 1, "p9"), "s0"));
+            Assert.Equal(new[] { "b1 b1 p9 p0101", "b2 b2 p9 p0102" }, bll.GetModelList("").Select(i => i.Guid + " " + i.BasicInfoId + " " + i.ProjectFileId + " " + i.Dna).OrderBy(t => t));
         }
 
         [Fact]

@@ -116,9 +116,10 @@ namespace BELMETRO.Tests
             Db.Project();
             BLL.TX_ProjectVER bll = new BLL.TX_ProjectVER();
             Assert.Null(bll.GetModel());
-            Assert.True(bll.Add(new TX_ProjectVER { VER = "1.0" }));
-            Assert.True(bll.Update(new TX_ProjectVER { VER = "2.0" }));
-            Assert.Equal("2.0", bll.GetModel().VER);
+            Assert.True(bll.Add(new TX_ProjectVER { VER = "1.0", DEV_VER = "1.0.1" }));
+            Assert.Equal("1.0.1", bll.GetModel().DEV_VER);
+            Assert.True(bll.Update(new TX_ProjectVER { VER = "2.0", DEV_VER = "2.0.3" }));
+            Assert.Equal(new[] { "2.0", "2.0.3" }, new[] { bll.GetModel().VER, bll.GetModelList("").Single().DEV_VER });
             Assert.Equal("2.0", bll.GetModelByCache().VER);
             Assert.True(bll.Delete());
             Assert.Empty(bll.GetModelList(""));
