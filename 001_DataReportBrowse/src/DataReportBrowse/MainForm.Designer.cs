@@ -242,7 +242,7 @@ namespace DataReportBrowse
             this.btnSearch.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.btnSearch.Location = new System.Drawing.Point(160, 5);
             this.btnSearch.Name = "btnSearch";
-            this.btnSearch.Size = new System.Drawing.Size(46, 23);
+            this.btnSearch.Size = new System.Drawing.Size(46, 25);
             this.btnSearch.TabIndex = 1;
             this.btnSearch.Text = "查找";
             this.btnSearch.UseVisualStyleBackColor = true;
