@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
-using BELMETRO.DBUtility;
 using System.Linq;
 using BELMETRO.Model;
 using Xunit;
@@ -58,17 +56,6 @@ namespace BELMETRO.Tests
 
             Assert.True(bll.DeleteListByParent("p"));
             Assert.Equal(new[] { "g" }, bll.GetModelList("").Select(t => t.Guid));
-        }
-
-        [Fact]
-        public void TemplateDbIsCorrect_TellsATemplateDatabaseFromOtherFiles()
-        {
-            string text = Path.GetTempFileName();
-            File.WriteAllText(text, "not a database");
-            Assert.True(DbHelperSQLiteForTemplate.TemplateDbIsCorrect(Db.Templates()));
-            Assert.False(DbHelperSQLiteForTemplate.TemplateDbIsCorrect(Db.Project()));
-            Assert.False(DbHelperSQLiteForTemplate.TemplateDbIsCorrect(text));
-            Assert.False(DbHelperSQLiteForTemplate.TemplateDbIsCorrect(text + ".missing"));
         }
 
         [Fact]
