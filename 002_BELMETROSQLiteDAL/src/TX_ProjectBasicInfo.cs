@@ -1000,13 +1000,13 @@ namespace BELMETRO.SQLiteDAL
             strSql.Append("update TX_ProjectBasicInfo set orderid= 5 ,dna='p2806' where name='分包项目经理' and parentid   in (select guid from TX_ProjectBasicInfo where name='给排水构筑物工程');");
             strSql.Append("update TX_ProjectBasicInfo set orderid= 6,dna='p2828'  where name='项目法人' and parentid   in (select guid from TX_ProjectBasicInfo where name='给排水构筑物工程');");
 
-            strSql.Append("update TX_ProjectBasicInfo set orderid= 0,dna='p2901' where name='施工执行标准名称及编号' and parentid   in (select guid from TX_ProjectBasicInfo where name='给排水构筑物工程');");
-            strSql.Append("update TX_ProjectBasicInfo set orderid= 1,dna='p2902'  where name='分包技术负责人' and parentid   in (select guid from TX_ProjectBasicInfo where name='给排水构筑物工程');");
-            strSql.Append("update TX_ProjectBasicInfo set orderid= 2 ,dna='p2903' where name='分包单位负责人' and parentid   in (select guid from TX_ProjectBasicInfo where name='给排水构筑物工程');");
-            strSql.Append("update TX_ProjectBasicInfo set orderid= 3 ,dna='p2904' where name='分包单位' and parentid   in (select guid from TX_ProjectBasicInfo where name='给排水构筑物工程');");
-            strSql.Append("update TX_ProjectBasicInfo set orderid= 4,dna='p2905'  where name='施工班组长' and parentid   in (select guid from TX_ProjectBasicInfo where name='给排水构筑物工程');");
-            strSql.Append("update TX_ProjectBasicInfo set orderid= 5 ,dna='p2906' where name='分包项目经理' and parentid   in (select guid from TX_ProjectBasicInfo where name='给排水构筑物工程');");
-            strSql.Append("update TX_ProjectBasicInfo set orderid= 6,dna='p2929'  where name='项目法人' and parentid   in (select guid from TX_ProjectBasicInfo where name='给排水构筑物工程');");
+            strSql.Append("update TX_ProjectBasicInfo set orderid= 0,dna='p2901' where name='施工执行标准名称及编号' and parentid   in (select guid from TX_ProjectBasicInfo where name='建筑智能');");
+            strSql.Append("update TX_ProjectBasicInfo set orderid= 1,dna='p2902'  where name='分包技术负责人' and parentid   in (select guid from TX_ProjectBasicInfo where name='建筑智能');");
+            strSql.Append("update TX_ProjectBasicInfo set orderid= 2 ,dna='p2903' where name='分包单位负责人' and parentid   in (select guid from TX_ProjectBasicInfo where name='建筑智能');");
+            strSql.Append("update TX_ProjectBasicInfo set orderid= 3 ,dna='p2904' where name='分包单位' and parentid   in (select guid from TX_ProjectBasicInfo where name='建筑智能');");
+            strSql.Append("update TX_ProjectBasicInfo set orderid= 4,dna='p2905'  where name='施工班组长' and parentid   in (select guid from TX_ProjectBasicInfo where name='建筑智能');");
+            strSql.Append("update TX_ProjectBasicInfo set orderid= 5 ,dna='p2906' where name='分包项目经理' and parentid   in (select guid from TX_ProjectBasicInfo where name='建筑智能');");
+            strSql.Append("update TX_ProjectBasicInfo set orderid= 6,dna='p2929'  where name='项目法人' and parentid   in (select guid from TX_ProjectBasicInfo where name='建筑智能');");
 
             strSql.Append("update TX_ProjectBasicInfo set orderid= 0,dna='p3001' where name='施工执行标准名称及编号' and parentid   in (select guid from TX_ProjectBasicInfo where name='有支护土方');");
             strSql.Append("update TX_ProjectBasicInfo set orderid= 1,dna='p3002'  where name='分包技术负责人' and parentid   in (select guid from TX_ProjectBasicInfo where name='有支护土方');");

@@ -26,6 +26,9 @@ namespace BELMETRO.Tests
             basic.AddList(new[] { Basic("n", "root", "工程名称", 1, "p0101"), Basic("a", "root", "工程地址", 1, "p0105") }.ToList());
             Assert.Equal(2, basic.GetRecordCount("ParentId='root'"));
             Assert.Equal("p0101", basic.GetModel("n").Dna);
+            basic.AddList(new[] { Basic("d1", "0", "建筑智能", 1, ""), Basic("d2", "0", "给排水构筑物工程", 1, ""), Basic("c1", "d1", "分包单位", 1, ""), Basic("c2", "d2", "分包单位", 1, "") }.ToList());
+            basic.UpdateAllOrder();
+            Assert.Equal("p2904 p2804", basic.GetModel("c1").Dna + " " + basic.GetModel("c2").Dna);
 
             basic.Attach(project);
             basic.CreateMainBasicInfoSql("root", new TX_ProjectDetail { ProjectGuidId = "p1" });

@@ -86,6 +86,9 @@ namespace BELMETRO.Tests
             Assert.Equal("2.0", Db.Scalar(old, "select VER from TX_ProjectVER"));
             Assert.Equal(new[] { "s3" }, bll.GetModelList("").Select(i => i.Guid));
 
+            // Each division's 分包单位 gets its own code.
+            bll.AddList(new List<TX_ProjectBasicInfo> { Info("d1", "0", "建筑给水、排水及采暖", 1, 0), Info("d2", "0", "建筑智能", 1, 0), Info("d3", "0", "给排水构筑物工程", 1, 0),
+                                                        Info("c1", "d1", "分包单位", 1, 0), Info("c2", "d2", "分包单位", 1, 0), Info("c3", "d3", "分包单位", 1, 0) });
             bll.UpdateRootGuid("newroot");
             bll.UpdateAllOrder();
             bll.UpdateBasicType();
@@ -93,6 +96,7 @@ namespace BELMETRO.Tests
             Assert.Equal("newroot", moved.ParentId);
             Assert.Equal(1, moved.OrderId);
             Assert.Equal(1, moved.BasicInfoType);
+            Assert.Equal(new[] { "p1704", "p2904", "p2804" }, new[] { "c1", "c2", "c3" }.Select(g => bll.GetModel(g).Dna));
         }
     }
 }
