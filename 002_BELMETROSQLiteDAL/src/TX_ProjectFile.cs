@@ -536,12 +536,14 @@ namespace BELMETRO.SQLiteDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from TX_ProjectFile ");
-			strSql.Append(" where ParentId = @ParentId  " );
+			strSql.Append(" where ParentId = @ParentId and ProjectId = @ProjectId " );
 		    string newSql = strSql.ToString();
             SQLiteParameter[] parameters = {
-                    new SQLiteParameter("@ParentId", DbType.String)
+                    new SQLiteParameter("@ParentId", DbType.String),
+                    new SQLiteParameter("@ProjectId", DbType.String)
             };
             parameters[0].Value = parentId;
+            parameters[1].Value = projectId;
 			int rows=DbHelperSQLiteForProject.ExecuteSql(newSql, parameters);
 			if (rows > 0)
 			{
@@ -1330,13 +1332,13 @@ namespace BELMETRO.SQLiteDAL
 
         /// <summary>
         /// Renames an entry's Guid from oldGuid to newGuid, then writes newGuid into ProjectFileId
-        /// of TX_ProjectBasicInfo. Both statements go through one helper call, and its result is
-        /// ignored.
+        /// of the TX_ProjectBasicInfo rows that held oldGuid. Both statements go through one helper
+        /// call, and its result is ignored.
         /// </summary>
         public void UpdateGuid(string newGuid,string oldGuid)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("update TX_ProjectFile set guid = @newGuid where guid=@oldGuid;update TX_ProjectBasicInfo set ProjectFileId =@newGuid");
+            strSql.Append("update TX_ProjectFile set guid = @newGuid where guid=@oldGuid;update TX_ProjectBasicInfo set ProjectFileId =@newGuid where ProjectFileId=@oldGuid");
             SQLiteParameter[] parameters = {
 					new SQLiteParameter("@newGuid", DbType.String),
 					new SQLiteParameter("@oldGuid", DbType.String)

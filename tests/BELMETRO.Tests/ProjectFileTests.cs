@@ -106,8 +106,10 @@ namespace BELMETRO.Tests
             bll.UpdateProject("p2", "d");
             Assert.Equal(2, bll.GetRecordCount("ProjectId='p2'"));
             Assert.Equal("p2", bll.GetModelByGuidAndProject("child", "p2").ParentId);
+            new BLL.TX_ProjectBasicInfo().AddList(new List<TX_ProjectBasicInfo> { new TX_ProjectBasicInfo { Guid = "i1", ProjectFileId = "d" }, new TX_ProjectBasicInfo { Guid = "i2", ProjectFileId = "other" } });
             bll.UpdateGuid("d2", "d");
             Assert.True(bll.Exists("d2", "p2"));
+            Assert.Equal(new[] { "d2", "other" }, new BLL.TX_ProjectBasicInfo().GetModelList("").Select(i => i.ProjectFileId).OrderBy(p => p));
         }
     }
 }
