@@ -164,6 +164,14 @@ namespace BELMETRO.Model
             else
                 return false;
         }
+
+        /// <summary>
+        /// Hashes Guid alone, as Equals compares it alone.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            return Guid == null ? 0 : Guid.GetHashCode();
+        }
         #endregion
 
         #region OrderId Sortor

@@ -54,6 +54,14 @@ namespace BELMETRO.Model
 
          }
 
+        /// <summary>
+        /// Hashes ProjectGuidId alone, as Equals compares it alone.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            return ProjectGuidId == null ? 0 : ProjectGuidId.GetHashCode();
+        }
+
         public string DKey
         {
             get { return _dKey; }

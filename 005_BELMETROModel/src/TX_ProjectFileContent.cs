@@ -73,5 +73,13 @@ namespace BELMETRO.Model
             else
                 return false;
         }
+
+        /// <summary>
+        /// Hashes Guid alone, as Equals compares it alone.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            return Guid == null ? 0 : Guid.GetHashCode();
+        }
     }
 }

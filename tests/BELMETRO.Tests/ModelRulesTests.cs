@@ -67,13 +67,17 @@ namespace BELMETRO.Tests
         }
 
         [Fact]
-        public void ProjectDetailEquals_ComparesProjectGuidIdOnly()
+        public void ModelEquals_ComparesTheIdOnly_AndEqualModelsHashAlike()
         {
             var a = new TX_ProjectDetail { ProjectGuidId = "p", ProjectName = "x" };
             Assert.True(a.Equals(new TX_ProjectDetail { ProjectGuidId = "p", ProjectName = "y" }));
             Assert.False(a.Equals(new TX_ProjectDetail { ProjectGuidId = "q" }));
             Assert.False(a.Equals(null));
             Assert.False(a.Equals("p"));
+            // Equal entries hash alike, so a set keeps one of them.
+            Assert.Single(new HashSet<TX_ProjectDetail> { a, new TX_ProjectDetail { ProjectGuidId = "p" } });
+            Assert.Single(new HashSet<TX_ProjectBasicInfo> { new TX_ProjectBasicInfo { Guid = "g", Name = "x" }, new TX_ProjectBasicInfo { Guid = "g" } });
+            Assert.Single(new HashSet<TX_ProjectFileContent> { new TX_ProjectFileContent { Guid = "g" }, new TX_ProjectFileContent { Guid = "g" } });
         }
     }
 }
