@@ -40,7 +40,7 @@ namespace BELMETRO.Model
              {
                  return "子分部统计表节点";
              }
-             if ((type & 0x800000) != 0)
+             if ((type & 0x1000000) != 0)
              {
                  return "0x1000000";
              }

@@ -24,8 +24,8 @@ namespace BELMETRO.Common
         {
             // The result is always width × height. With offsetX 16 and width 16, source columns 16
             // to 31 are copied, and any area outside the source stays transparent.
-            Bitmap partOfImage = new Bitmap(bitmapPathAndName);
             Bitmap bitmap = new Bitmap(width, height);
+            using (Bitmap partOfImage = new Bitmap(bitmapPathAndName))
             using (Graphics graph = Graphics.FromImage(bitmap))
             {
                 Rectangle des = new Rectangle(0, 0, width, height);
