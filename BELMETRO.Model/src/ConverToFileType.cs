@@ -14,71 +14,71 @@ namespace BELMETRO.Model
         /// <returns></returns>
         public static string GetFileType(int type)
         {
-            // Example: 0x8010 returns at this test and never reaches the 0x10 combinations further
+            // Example: 0x8010 returns at this test and never reaches the User combinations further
             // down.
-            if ((type & 0x8000) != 0)
+            if ((type & (int)FileType.JianYanPi) != 0)
             {
                 return "检验批表格模板";
             }
-            if ((type & 0x200000) != 0)
+            if ((type & (int)FileType.FenBuHuiZongDir) != 0)
             {
                 return "分部汇总统计类";
             }
-             if ((type & 0x10000) != 0)
+             if ((type & (int)FileType.JianYanPiDir) != 0)
             {
                 return "检验批类节点";
             }
-             if ((type & 0x100000) != 0)
+             if ((type & (int)FileType.JianLiDir) != 0)
              {
                  return "监理目录";
              }
-             if ((type & 0x400000) != 0)
+             if ((type & (int)FileType.FenBuHuiZong1) != 0)
              {
                  return "分部统计表节点";
              }
-             if ((type & 0x800000) != 0)
+             if ((type & (int)FileType.FenBuHuiZong2) != 0)
              {
                  return "子分部统计表节点";
              }
-             if ((type & 0x1000000) != 0)
+             if ((type & (int)FileType.FenBuHuiZong3) != 0)
              {
                  return "0x1000000";
              }
             
-            // Both 0x80000 and 0x10 are required here. 0x80000 on its own falls through to the
+            // Both JianLi and User are required here. JianLi on its own falls through to the
             // later tests.
-            if ((type & 0x80000) != 0 && (type & 0x10) != 0)
+            if ((type & (int)FileType.JianLi) != 0 && (type & (int)FileType.User) != 0)
             {
                 return "监理报审表";
             }
-            // Either bit matches, 0x2000000 or 0x4000000.
-            if ((type & (int)0x6000000) != 0)
+            // Either bit of JianLiFile matches, 0x2000000 or 0x4000000.
+            if ((type & (int)FileType.JianLiFile) != 0)
              {
                  return "监理报审文件";
              }
-            if ((type & 0x2) > 0)
+            if ((type & (int)FileType.Folder) > 0)
             {
                 return "分部目录";
             }
-            // 0x890 (0x80, 0x800 and 0x10) returns here, so the later 0x10 with 0x80 test only
-            // sees masks without 0x800.
-            if ((type & 0x80) != 0 && (type & 0x800) != 0)
+            // 0x890 (Template, Cell and User) returns here, so the later User with Template test
+            // only sees masks without Cell.
+            if ((type & (int)FileType.Template) != 0 && (type & (int)FileType.Cell) != 0)
             {
                 return "模版文件";
             }
-            if ((type & 0x10) != 0 && (type & 0x1) != 0)
+            if ((type & (int)FileType.User) != 0 && (type & (int)FileType.File) != 0)
             {
                 return "用户文件";
             }
-            if ((type & 0x100) != 0 && (type & 0x10) != 0)
+            if ((type & (int)FileType.MainProject) != 0 && (type & (int)FileType.User) != 0)
             {
                 return "工程目录";
             }
-             if ((type & 0x1000) != 0 && (type & 0x10) != 0)
+             if ((type & (int)FileType.Import) != 0 && (type & (int)FileType.User) != 0)
              {
                  return "用户导入文件";
              }
-             if ((type & 0x10) != 0 && (type & 0x80) != 0)
+             if ((type & (int)FileType.User) != 0 && (type & (int)FileType.Template) != 0)
              {
                  return "用户模版文件";
              }
@@ -94,53 +94,53 @@ namespace BELMETRO.Model
         /// <returns></returns>
         public static int GetImageIndex(int type)
         {
-            if ((type & 0x200000) != 0)
+            if ((type & (int)FileType.FenBuHuiZongDir) != 0)
             {
                 return 4;
             }
             // Either bit gives icon 6.
-            if ((type & 0x10000) != 0 || (type & 0x100000) != 0)
+            if ((type & (int)FileType.JianYanPiDir) != 0 || (type & (int)FileType.JianLiDir) != 0)
             {
                 return 6;
             }
 
-            if ((type & 0x400000) != 0
-                || (type & 0x800000) != 0 || (type & 0x1000000) != 0)
+            if ((type & (int)FileType.FenBuHuiZong1) != 0
+                || (type & (int)FileType.FenBuHuiZong2) != 0 || (type & (int)FileType.FenBuHuiZong3) != 0)
             {
                 return 5;
             }
-            if ((type & 0x80000) != 0)
+            if ((type & (int)FileType.JianLi) != 0)
             {
                 return 7;
             }
-            if ((type & (int)0x6000000) != 0)
+            if ((type & (int)FileType.JianLiFile) != 0)
             {
                 return 2;
             }
 
 
-            // 0x891 gets icon 3 here before the 0x80 with 0x800 test can give it 2.
-            if ((type & 0x1) != 0 && (type & 0x800) != 0 && (type & 0x10) != 0)
+            // 0x891 gets icon 3 here before the Template with Cell test can give it 2.
+            if ((type & (int)FileType.File) != 0 && (type & (int)FileType.Cell) != 0 && (type & (int)FileType.User) != 0)
             {
                 return 3;
             }
-            if ((type & 0x80) != 0 && (type & 0x800) != 0)
+            if ((type & (int)FileType.Template) != 0 && (type & (int)FileType.Cell) != 0)
             {
                 return 2;
             }
-            if ((type & 0x100) != 0)
+            if ((type & (int)FileType.MainProject) != 0)
             {
                 return 0;
             }
-            if ((type & 0x1) != 0 && (type & 0x800) != 0 && (type & 0x20) != 0 && (type & 0x80) != 0)
+            if ((type & (int)FileType.File) != 0 && (type & (int)FileType.Cell) != 0 && (type & (int)FileType.System) != 0 && (type & (int)FileType.Template) != 0)
             {
                 return 2;
             }
-            if ((type & 0x10) != 0 && (type & 0x80) != 0)
+            if ((type & (int)FileType.User) != 0 && (type & (int)FileType.Template) != 0)
             {
                 return 2;
             }
-            if ((type & 0x2) != 0)
+            if ((type & (int)FileType.Folder) != 0)
             {
                 return 1;
             }
@@ -154,11 +154,11 @@ namespace BELMETRO.Model
         /// </summary>
         public static int GetTemplateImageIndex(int type)
         {
-            if ((type & 0x80) != 0 && (type & 0x800) != 0)
+            if ((type & (int)FileType.Template) != 0 && (type & (int)FileType.Cell) != 0)
             {
                 return 2;
             }
-            if ((type & 0x2) != 0)
+            if ((type & (int)FileType.Folder) != 0)
             {
                 return 1;
             }
