@@ -25,7 +25,7 @@ namespace DataReportBrowse
         /// Position in the search results for the next click. It is kept across clicks and across
         /// changes to the search text.
         /// </summary>
-        int i = 0;
+        int searchIndex = 0;
         public MainForm()
         {
             InitializeComponent();
@@ -71,7 +71,7 @@ namespace DataReportBrowse
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning); ;
+                MessageBox.Show(ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
         /// <summary>
@@ -157,24 +157,24 @@ namespace DataReportBrowse
         /// <summary>
         /// 设置节点不同模式下的图片
         /// </summary>
-        /// <param name="fileType"></param>
+        /// <param name="template"></param>
         /// <param name="treeNode"></param>
-        private static void SetSpecialNodeIcon(TX_TemplateFile fileType, TreeNode treeNode)
+        private static void SetSpecialNodeIcon(TX_TemplateFile template, TreeNode treeNode)
         {
             // FileTypeId is a bit set. Indices 0, 4 and 3 are the imageList entries registered in
             // InitializeComponent. The last test is a separate if, so it overrides the first two
             // when all four of its bits are set.
-            if ((fileType.FileTypeId & 2) != 0 && (fileType.FileTypeId & 16) != 0) // 普通EXCEL
+            if ((template.FileTypeId & 2) != 0 && (template.FileTypeId & 16) != 0) // 普通EXCEL
             {
                 treeNode.ImageIndex = 0;
                 treeNode.SelectedImageIndex = 0;
             }               
-            else if ((fileType.FileTypeId & 2048) != 0 && (fileType.FileTypeId & 16) != 0) // WORD文档
+            else if ((template.FileTypeId & 2048) != 0 && (template.FileTypeId & 16) != 0) // WORD文档
             {
                 treeNode.ImageIndex = 4;
                 treeNode.SelectedImageIndex = 4;
             }
-            if (((fileType.FileTypeId & 128) != 0 && (fileType.FileTypeId & 1) != 0 && (fileType.FileTypeId & 2048) != 0 && (fileType.FileTypeId & 32) != 0))
+            if (((template.FileTypeId & 128) != 0 && (template.FileTypeId & 1) != 0 && (template.FileTypeId & 2048) != 0 && (template.FileTypeId & 32) != 0))
             {
                 treeNode.ImageIndex = 3;
                 treeNode.SelectedImageIndex = 3;
@@ -360,20 +360,21 @@ namespace DataReportBrowse
             List<TX_TemplateFile> chidNodeList = FileBll.GetModelList("Name like '%" + txtSearch.Text.Trim().Replace("'", "''") + "%'");
             // Repeated clicks step through the matches and wrap: with 3 matches, clicks select 0,
             // 1, 2, 0. A new search with fewer matches restarts at 0.
-            if (i >= chidNodeList.Count)
-                i = 0;
+            if (searchIndex >= chidNodeList.Count)
+                searchIndex = 0;
 
             if (chidNodeList.Count > 0)
             {
-                TreeNode[] nodes = tree.Nodes.Find(chidNodeList[i].Guid, true);
-                // A match missing from the tree leaves i unchanged, so the next click retries it.
+                TreeNode[] nodes = tree.Nodes.Find(chidNodeList[searchIndex].Guid, true);
+                // A match missing from the tree leaves searchIndex unchanged, so the next click
+                // retries it.
                 if(nodes.Length == 0) return;
                 tree.SelectedNode = nodes[0];
                 TreeNodeMouseClickEventArgs eventArgs = new TreeNodeMouseClickEventArgs(tree.SelectedNode, MouseButtons.Left, 0, 0, 0);
                 tree_NodeMouseClick(this, eventArgs);
                 tree.Focus();
 
-                i++;
+                searchIndex++;
             }
         }
 
@@ -386,38 +387,38 @@ namespace DataReportBrowse
         {
              try
             {
-                TX_TemplateFile fileType = tree.SelectedNode.Tag as TX_TemplateFile;
-                if (fileType == null) return;
-                if (String.IsNullOrEmpty(fileType.Extensions)) return;
+                TX_TemplateFile template = tree.SelectedNode.Tag as TX_TemplateFile;
+                if (template == null) return;
+                if (String.IsNullOrEmpty(template.Extensions)) return;
 
                 // When the attachment is not on disk, it is written to 临时文件\ParentId\Guid\ under
                 // the startup folder and opened from there.
-                if (!File.Exists(fileType.FilePath))
+                if (!File.Exists(template.FilePath))
                 {
                     if (!Directory.Exists(FileHelper.startupPath + @"临时文件\"))
                         Directory.CreateDirectory(FileHelper.startupPath + @"临时文件\");
 
                     string tempRoot = FileHelper.startupPath + @"临时文件\";
-                    string tempPath = tempRoot + fileType.ParentId + @"\" + fileType.Guid + @"\";
-                    string tempFile = tempPath + Path.GetFileName(fileType.FilePath);
+                    string tempPath = tempRoot + template.ParentId + @"\" + template.Guid + @"\";
+                    string tempFile = tempPath + Path.GetFileName(template.FilePath);
                     // GetFileName drops any directory part of the stored path. These checks reject
                     // ParentId or Guid values that resolve outside the temp folder.
                     if (!IsUnderFolder(tempPath, tempRoot) || !IsUnderFolder(tempFile, tempPath))
                         throw new InvalidOperationException("文件路径不在临时文件目录内：" + tempFile);
                     // The path is saved before the file is written. If writing fails, the next
                     // double-click finds no file and tries again.
-                    fileType.FilePath = tempFile;
-                    FileBll.Update(fileType);
+                    template.FilePath = tempFile;
+                    FileBll.Update(template);
 
                     if (!Directory.Exists(tempPath))
                         Directory.CreateDirectory(tempPath);
 
-                    FileHelper.CreateFile(fileType.Content, fileType.FilePath);
+                    FileHelper.CreateFile(template.Content, template.FilePath);
                 }
 
-                if (fileType.FilePath == "") return;
+                if (template.FilePath == "") return;
                 WaitingForm.Show(this, "文件加载中，请稍后...");
-                TBMessage.StartTargetFile(fileType.FilePath);
+                TBMessage.StartTargetFile(template.FilePath);
                 WaitingForm.Hide(this);
             }
             catch (Exception ex)

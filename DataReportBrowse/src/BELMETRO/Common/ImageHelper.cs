@@ -94,29 +94,29 @@ namespace BELMETRO.Common
                 if (folderSmallPtr.ToInt32() > 0) smallIcon = Icon.FromHandle(folderSmallPtr);
                 return;
             }
-            RegistryKey rkok = Registry.ClassesRoot.OpenSubKey(progID);
-            if (rkok == null) return;
-            string desc = rkok.GetValue(null) as string;
+            RegistryKey progIdKey = Registry.ClassesRoot.OpenSubKey(progID);
+            if (progIdKey == null) return;
+            string desc = progIdKey.GetValue(null) as string;
             if (desc != null) description = desc;
 
             // 获得图标
-            RegistryKey rkiico = rkok.OpenSubKey("DefaultIcon");
-            if (rkiico == null) return;
-            string iconAndIndex = rkiico.GetValue(null) as string;
+            RegistryKey defaultIconKey = progIdKey.OpenSubKey("DefaultIcon");
+            if (defaultIconKey == null) return;
+            string iconAndIndex = defaultIconKey.GetValue(null) as string;
             if (iconAndIndex == null) return;
 
             //  图标和索引通过逗号进行分割
-            string[] iaid = iconAndIndex.Split(new char[] { ',' });
+            string[] iconAndIndexParts = iconAndIndex.Split(new char[] { ',' });
             // DefaultIcon holds "file,index". For "\"C:\p\a.exe\",1" the file is C:\p\a.exe after
             // the quotes are trimmed, and the index is 1. A missing or unparsable index becomes 0.
             int index = 0;
-            if (iaid.Length > 1)
+            if (iconAndIndexParts.Length > 1)
             {
-                bool ok = int.TryParse(iaid[1], out index);
+                bool ok = int.TryParse(iconAndIndexParts[1], out index);
                 if (!ok) index = 0;
             }
             IntPtr largeIconPtr = IntPtr.Zero, smallIconPtr = IntPtr.Zero;
-            NativeMethods.ExtractIconExW(iaid[0].Trim(new char[] { '\"' }), index, ref largeIconPtr, ref smallIconPtr, 1);
+            NativeMethods.ExtractIconExW(iconAndIndexParts[0].Trim(new char[] { '\"' }), index, ref largeIconPtr, ref smallIconPtr, 1);
             if (largeIconPtr.ToInt32() > 0) largeIcon = Icon.FromHandle(largeIconPtr);
             if (smallIconPtr.ToInt32() > 0) smallIcon = Icon.FromHandle(smallIconPtr);
         }
