@@ -205,9 +205,9 @@ namespace BELMETRO.BLL
             dal.UpdateColumn();
         }
 
-        public bool ExistsTableVER(string txProjectver)
+        public bool ExistsTableVER(string table)
         {
-            return dal.ExistsTableVER(txProjectver);
+            return dal.ExistsTableVER(table);
         }
 
         public void UpdateBasicType()

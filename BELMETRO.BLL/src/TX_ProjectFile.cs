@@ -237,9 +237,9 @@ namespace BELMETRO.BLL
             dal.AddWithTran(file, content,fileGuid);
         }
 
-        public void AddListWithTran(List<BELMETRO.Model.TX_ProjectFile> fileTranSql, List<BELMETRO.Model.TX_ProjectFileContent> contentTranSql)
+        public void AddListWithTran(List<BELMETRO.Model.TX_ProjectFile> files, List<BELMETRO.Model.TX_ProjectFileContent> contents)
         {
-            dal.AddListWithTran(fileTranSql,contentTranSql);
+            dal.AddListWithTran(files,contents);
         }
 
         public void UpdateProject(string guid, string oldGuid)

@@ -32,7 +32,7 @@ namespace BELMETRO.IDAL
         int GetMaxOrderByProjectFile(string projectFile, string projectId);
         BELMETRO.Model.TX_ProjectFile GetModelByLinkId(string linkId, string projectId);
         void AddWithTran(BELMETRO.Model.TX_ProjectFile file, BELMETRO.Model.TX_ProjectFileContent content, string fileGuid);
-        void AddListWithTran(List<BELMETRO.Model.TX_ProjectFile> fileTranSql, List<BELMETRO.Model.TX_ProjectFileContent> contentTranSql);
+        void AddListWithTran(List<BELMETRO.Model.TX_ProjectFile> files, List<BELMETRO.Model.TX_ProjectFileContent> contents);
         void UpdateProject(string guid, string oldGuid);
         void UpdateGuid(string newGuid, string oldGuid);
         void ClearupPool();

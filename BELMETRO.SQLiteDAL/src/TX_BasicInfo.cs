@@ -20,7 +20,7 @@ namespace BELMETRO.SQLiteDAL
         /// statements with the same SQL text never collide. The queue persists across calls until
         /// ClearSql empties it.
         /// </summary>
-        private readonly Dictionary<StringBuilder, SQLiteParameter[]> hs = new Dictionary<StringBuilder, SQLiteParameter[]>();//insert into project
+        private readonly Dictionary<StringBuilder, SQLiteParameter[]> queuedSql = new Dictionary<StringBuilder, SQLiteParameter[]>();//insert into project
 
         /// <summary>
 		/// 是否存在该记录
@@ -60,7 +60,7 @@ namespace BELMETRO.SQLiteDAL
 					new SQLiteParameter("@CreateDate", DbType.DateTime),
 					new SQLiteParameter("@ModifyDate", DbType.DateTime),
 					new SQLiteParameter("@IsDeleted", DbType.Boolean,1),
-                    new SQLiteParameter("@FileData",DbType.Binary,2147483647),
+                    new SQLiteParameter("@FileData",DbType.Binary,int.MaxValue),
                     new SQLiteParameter("@OrderId", DbType.Int32,8),
                     new SQLiteParameter("@Dna", DbType.String)};
 			parameters[0].Value = model.Guid;
@@ -114,7 +114,7 @@ namespace BELMETRO.SQLiteDAL
 					new SQLiteParameter("@CreateDate", DbType.DateTime),
 					new SQLiteParameter("@ModifyDate", DbType.DateTime),
 					new SQLiteParameter("@IsDeleted", DbType.Boolean,1),
-                    new SQLiteParameter("@FileData",DbType.Binary,2147483647),
+                    new SQLiteParameter("@FileData",DbType.Binary,int.MaxValue),
                     new SQLiteParameter("@OrderId", DbType.Int32,8),
                     new SQLiteParameter("@Dna", DbType.String),
 					new SQLiteParameter("@Guid", DbType.String)};
@@ -488,7 +488,7 @@ namespace BELMETRO.SQLiteDAL
             parameters[2].Value = project.ProjectGuidId;
             parameters[3].Value = basicInfo;
             // Nothing runs here; ExecuteSqlTran sends the whole queue in one transaction.
-            hs.Add(strSql, parameters);
+            queuedSql.Add(strSql, parameters);
         }
         /// <summary>
         /// Same copy as CreateBasicInfoSql, but it matches the node whose guid is basicInfo rather
@@ -511,7 +511,7 @@ namespace BELMETRO.SQLiteDAL
             parameters[1].Value = Convert.ToDateTime((DateTime.Now).ToString("s"));
             parameters[2].Value = project.ProjectGuidId;
             parameters[3].Value = basicInfo;
-            hs.Add(strSql, parameters);
+            queuedSql.Add(strSql, parameters);
         }
         /// <summary>
         /// 清除所有sql集合
@@ -520,7 +520,7 @@ namespace BELMETRO.SQLiteDAL
         {
             // Call this between batches; otherwise statements already run are sent again on the
             // next ExecuteSqlTran.
-            hs.Clear();
+            queuedSql.Clear();
         }
 
         /// <summary>
@@ -529,9 +529,9 @@ namespace BELMETRO.SQLiteDAL
         public void ExecuteSqlTran()
         {
             // An empty queue never reaches the helper.
-            if (hs.Count > 0)
+            if (queuedSql.Count > 0)
             {
-                DbHelperSQLiteForTemplate.ExecuteSqlTran(hs);
+                DbHelperSQLiteForTemplate.ExecuteSqlTran(queuedSql);
             }
         }
         /// <summary>
@@ -547,7 +547,7 @@ namespace BELMETRO.SQLiteDAL
 					new SQLiteParameter("@filePath", DbType.String) 
                                           };
             parameters[0].Value = filePath;
-            hs.Add(strSql, parameters);
+            queuedSql.Add(strSql, parameters);
             return true;
 
         }
@@ -564,7 +564,7 @@ namespace BELMETRO.SQLiteDAL
 					new SQLiteParameter("@dbName",DbType.String)
                                           };
             parameters[0].Value = dbName;
-            hs.Add(strSql, parameters);
+            queuedSql.Add(strSql, parameters);
             return true;
 
 
@@ -598,7 +598,7 @@ namespace BELMETRO.SQLiteDAL
 					new SQLiteParameter("@CreateDate", DbType.DateTime),
 					new SQLiteParameter("@ModifyDate", DbType.DateTime),
 					new SQLiteParameter("@IsDeleted", DbType.Boolean,1),
-                    new SQLiteParameter("@FileData",DbType.Binary,2147483647),
+                    new SQLiteParameter("@FileData",DbType.Binary,int.MaxValue),
                     new SQLiteParameter("@OrderId", DbType.Int32,8),
                     new SQLiteParameter("@Dna", DbType.String)};
                 parameters[0].Value = model.Guid;

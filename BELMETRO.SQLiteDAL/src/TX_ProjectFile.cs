@@ -1209,11 +1209,11 @@ namespace BELMETRO.SQLiteDAL
         /// either the whole batch is written or the transaction is rolled back as the helper
         /// handles it. Empty lists add no statements.
         /// </summary>
-        public void AddListWithTran(List<BELMETRO.Model.TX_ProjectFile> fileTranSql, List<BELMETRO.Model.TX_ProjectFileContent> contentTranSql)
+        public void AddListWithTran(List<BELMETRO.Model.TX_ProjectFile> files, List<BELMETRO.Model.TX_ProjectFileContent> contents)
         {
             var hashtable = new Hashtable();
 
-            foreach (var model in fileTranSql)
+            foreach (var model in files)
             {
 
                 StringBuilder strSql = new StringBuilder();
@@ -1275,7 +1275,7 @@ namespace BELMETRO.SQLiteDAL
             }
 
 
-            foreach (var model in contentTranSql)
+            foreach (var model in contents)
             {
 
 
