@@ -10,7 +10,7 @@ using Xunit;
 
 namespace BELMETRO.Tests
 {
-    /// <summary>Jobs 2 to 5 and 9: a template database opened and browsed in the program.</summary>
+    /// <summary>A template database opened and browsed in the program.</summary>
     public class BrowseTests
     {
         private static string TwoLevels(params TX_TemplateFile[] more)

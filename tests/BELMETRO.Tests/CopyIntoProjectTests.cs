@@ -7,7 +7,7 @@ using Xunit;
 
 namespace BELMETRO.Tests
 {
-    /// <summary>Job 22: template basic info and cell positions, through DataAccess.</summary>
+    /// <summary>Template basic info and cell positions, through DataAccess.</summary>
     public class CopyIntoProjectTests
     {
         private static BELMETRO.Model.TX_BasicInfo Basic(string guid, string parentId, string name, int type, string dna)

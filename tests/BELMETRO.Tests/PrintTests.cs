@@ -6,7 +6,7 @@ using Xunit;
 
 namespace BELMETRO.Tests
 {
-    /// <summary>Jobs 6 to 8: 打印预览, 打印页面设置 and 批量打印.</summary>
+    /// <summary>打印预览, 打印页面设置 and 批量打印.</summary>
     public class PrintTests
     {
         // The stand-in draws cells 80 x 22 from the page's margins (100 = one inch by default).

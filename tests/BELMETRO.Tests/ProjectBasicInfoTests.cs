@@ -8,7 +8,7 @@ using Xunit;
 
 namespace BELMETRO.Tests
 {
-    /// <summary>Job 15: project basic info through BLL.TX_ProjectBasicInfo.</summary>
+    /// <summary>Project basic info through BLL.TX_ProjectBasicInfo.</summary>
     public class ProjectBasicInfoTests
     {
         private readonly BLL.TX_ProjectBasicInfo bll = new BLL.TX_ProjectBasicInfo();

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace BELMETRO.Tests
 {
-    /// <summary>Job 14: project files through BLL.TX_ProjectFile.</summary>
+    /// <summary>Project files through BLL.TX_ProjectFile.</summary>
     public class ProjectFileTests
     {
         private readonly BLL.TX_ProjectFile bll = new BLL.TX_ProjectFile();

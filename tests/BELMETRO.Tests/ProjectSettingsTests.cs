@@ -5,7 +5,7 @@ using Xunit;
 
 namespace BELMETRO.Tests
 {
-    /// <summary>Jobs 16 to 21: the BLL classes over TX_BasicInfoExtern, TX_FileIndex, TX_MainInfo, TX_ProjectDetail, TX_ProjectType and TX_ProjectVER.</summary>
+    /// <summary>The BLL classes over TX_BasicInfoExtern, TX_FileIndex, TX_MainInfo, TX_ProjectDetail, TX_ProjectType and TX_ProjectVER.</summary>
     public class ProjectSettingsTests
     {
         [Fact]
