@@ -148,8 +148,7 @@ namespace DataReportBrowse
             {
                 if (_addToNodeCollection == null)
                     _addToNodeCollection = new TreeNodeAdder(AddToNodeCollection);
-                TreeNodeAdder atnc = _addToNodeCollection;
-                tree.Invoke(atnc, new object[] { c, node });
+                tree.Invoke(_addToNodeCollection, new object[] { c, node });
             }
             else
                 c.Add(node);
